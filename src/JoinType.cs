@@ -1,0 +1,10 @@
+internal enum JoinType
+{
+    CreateGame,
+
+    JoinGame,
+
+    JoinRandomGame,
+
+    JoinOrCreateOnDemand
+}

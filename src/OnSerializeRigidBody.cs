@@ -1,0 +1,6 @@
+public enum OnSerializeRigidBody
+{
+	OnlyVelocity = 0, 
+	OnlyAngularVelocity = 1, 
+	All = 2
+}

@@ -1,0 +1,8 @@
+public enum PickupCharacterState
+{
+	Idle = 0,
+	Walking = 1,
+	Trotting = 2,
+	Running = 3,
+	Jumping = 4
+}
