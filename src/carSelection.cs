@@ -43,4 +43,10 @@ public class carSelection : MonoBehaviour {
 		}
 		carMeshObjs[carIndex].SetActive(true);
 	}
+
+	public void playGame()
+	{
+		PlayerPrefs.SetInt("araba", carIndex + 1);
+		Application.LoadLevel("game");
+	}
 }
