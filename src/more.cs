@@ -20,14 +20,17 @@ public class more : MonoBehaviour
         renderer.material.mainTexture = new Texture2D(4, 4, TextureFormat.DXT1, false);
         WWW adstext = new WWW(adstxt);
         yield return adstext;
+        if (adstext.error != null) yield break;
         gameurl = adstext.text;
 
         WWW photo = new WWW(imgtxt);
         yield return photo;
+        if (photo.error != null) yield break;
         photourl = photo.text;
 
         WWW www = new WWW(photourl);
         yield return www;
+        if (www.error != null) yield break;
         renderer.material.mainTexture = www.texture;
 
         image = www.texture;

@@ -117,6 +117,16 @@ public class GameTests
     }
 
     [Fact]
+    public void WithOneSpawnPointTheCarSpawnsThere()
+    {
+        PlayerPrefs.SetInt("araba", 1);
+        Engine.LoadLevel("game");
+        foreach (var spawn in GameObject.FindGameObjectsWithTag("spawns").Skip(1)) spawn.SetActive(false);
+        Play("offline");
+        AssertRacing("bralarex");
+    }
+
+    [Fact]
     public void ACarNumberWithNoPrefabJoinsTheRoomButSpawnsNothing()
     {
         PlayerPrefs.SetInt("araba", 0);
@@ -176,13 +186,12 @@ public class GameTests
     }
 
     [Fact]
-    public void WithoutThePromotionServerTheButtonOpensAnEmptyUrl()
+    public void WithoutThePromotionServerNoUrlOrPictureIsTaken()
     {
         Host.Run();
         var more = Find<more>();
+        Assert.Null(more.gameurl);
         Assert.Null(more.image);
-        Assert.Null(more.renderer.material.mainTexture);
-        Play("click 50 300");
-        Assert.Contains("OpenURL " + Environment.NewLine, output.ToString());
+        Assert.Equal(4, more.renderer.material.mainTexture.width);
     }
 }

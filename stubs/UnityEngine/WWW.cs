@@ -1,5 +1,5 @@
 // Stand-in for Unity's WWW: a real HTTP GET through System.Net.Http (which takes its proxy from http_proxy or HttpClient.DefaultProxy).
-// A failed download gives empty text and a null texture; a texture takes its size from the PNG header.
+// A failed download gives its error, empty text and, as any data that is no PNG, an 8x8 texture; a PNG's size comes from its header.
 using System;
 using System.Buffers.Binary;
 using System.Net.Http;
@@ -11,6 +11,7 @@ namespace UnityEngine
     public class WWW
     {
         public volatile bool isDone;
+        public string error;
         byte[] bytes;
 
         public WWW(string url)
@@ -22,15 +23,15 @@ namespace UnityEngine
                     using var client = new HttpClient();
                     bytes = await client.GetByteArrayAsync(url);
                 }
-                catch (Exception) { }
+                catch (Exception e) { error = e.Message; }
                 isDone = true;
             });
         }
 
         public string text => bytes == null ? "" : Encoding.UTF8.GetString(bytes);
 
-        public Texture2D texture => bytes == null ? null : new Texture2D(Size(16), Size(20), TextureFormat.DXT1, false);
+        public Texture2D texture => new Texture2D(Size(16), Size(20), TextureFormat.DXT1, false);
 
-        int Size(int at) => bytes.Length < at + 4 ? 8 : BinaryPrimitives.ReadInt32BigEndian(bytes.AsSpan(at));
+        int Size(int at) => bytes == null || bytes.Length < at + 4 ? 8 : BinaryPrimitives.ReadInt32BigEndian(bytes.AsSpan(at));
     }
 }
