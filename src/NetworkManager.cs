@@ -87,14 +87,14 @@ public class NetworkManager : MonoBehaviour
         if (hangiAraba == 1)
         {
             int randomSpawnPoint = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO = (GameObject)PhotonNetwork.Instantiate("bralarex", spawnpoints[randomSpawnPoint].transform.position, spawnpoints[randomSpawnPoint].transform.rotation, 0);
+            GameObject myPlayerGO = PhotonNetwork.Instantiate("bralarex", spawnpoints[randomSpawnPoint].transform.position, spawnpoints[randomSpawnPoint].transform.rotation, 0);
             myPlayerGO.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
         if (hangiAraba == 2)
         {
             int randomSpawnPoint2 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO2 = (GameObject)PhotonNetwork.Instantiate("coupe", spawnpoints[randomSpawnPoint2].transform.position, spawnpoints[randomSpawnPoint2].transform.rotation, 0);
+            GameObject myPlayerGO2 = PhotonNetwork.Instantiate("coupe", spawnpoints[randomSpawnPoint2].transform.position, spawnpoints[randomSpawnPoint2].transform.rotation, 0);
             myPlayerGO2.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
@@ -102,42 +102,42 @@ public class NetworkManager : MonoBehaviour
         if (hangiAraba == 3)
         {
             int randomSpawnPoint3 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO3 = (GameObject)PhotonNetwork.Instantiate("dodgechalenger", spawnpoints[randomSpawnPoint3].transform.position, spawnpoints[randomSpawnPoint3].transform.rotation, 0);
+            GameObject myPlayerGO3 = PhotonNetwork.Instantiate("dodgechalenger", spawnpoints[randomSpawnPoint3].transform.position, spawnpoints[randomSpawnPoint3].transform.rotation, 0);
             myPlayerGO3.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
         if (hangiAraba == 4)
         {
             int randomSpawnPoint4 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO4 = (GameObject)PhotonNetwork.Instantiate("nuova", spawnpoints[randomSpawnPoint4].transform.position, spawnpoints[randomSpawnPoint4].transform.rotation, 0);
+            GameObject myPlayerGO4 = PhotonNetwork.Instantiate("nuova", spawnpoints[randomSpawnPoint4].transform.position, spawnpoints[randomSpawnPoint4].transform.rotation, 0);
             myPlayerGO4.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
         if (hangiAraba == 5)
         {
             int randomSpawnPoint5 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO5 = (GameObject)PhotonNetwork.Instantiate("palio", spawnpoints[randomSpawnPoint5].transform.position, spawnpoints[randomSpawnPoint5].transform.rotation, 0);
+            GameObject myPlayerGO5 = PhotonNetwork.Instantiate("palio", spawnpoints[randomSpawnPoint5].transform.position, spawnpoints[randomSpawnPoint5].transform.rotation, 0);
             myPlayerGO5.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
         if (hangiAraba == 6)
         {
             int randomSpawnPoint6 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO6 = (GameObject)PhotonNetwork.Instantiate("sahin", spawnpoints[randomSpawnPoint6].transform.position, spawnpoints[randomSpawnPoint6].transform.rotation, 0);
+            GameObject myPlayerGO6 = PhotonNetwork.Instantiate("sahin", spawnpoints[randomSpawnPoint6].transform.position, spawnpoints[randomSpawnPoint6].transform.rotation, 0);
             myPlayerGO6.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
         if (hangiAraba == 7)
         {
             int randomSpawnPoint7 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO7 = (GameObject)PhotonNetwork.Instantiate("uno", spawnpoints[randomSpawnPoint7].transform.position, spawnpoints[randomSpawnPoint7].transform.rotation, 0);
+            GameObject myPlayerGO7 = PhotonNetwork.Instantiate("uno", spawnpoints[randomSpawnPoint7].transform.position, spawnpoints[randomSpawnPoint7].transform.rotation, 0);
             myPlayerGO7.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
         if (hangiAraba == 8)
         {
             int randomSpawnPoint8 = Random.Range(0, spawnpoints.Length);
-            GameObject myPlayerGO8 = (GameObject)PhotonNetwork.Instantiate("punto", spawnpoints[randomSpawnPoint8].transform.position, spawnpoints[randomSpawnPoint8].transform.rotation, 0);
+            GameObject myPlayerGO8 = PhotonNetwork.Instantiate("punto", spawnpoints[randomSpawnPoint8].transform.position, spawnpoints[randomSpawnPoint8].transform.rotation, 0);
             myPlayerGO8.GetComponent<CarControllerV2>().enabled = true;
             kamera.GetComponent<CarCameraScript>().enabled = true;
         }
